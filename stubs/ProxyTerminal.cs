@@ -49,7 +49,7 @@ namespace Stubs
                 method.Invoke(sink, null);
         }
 
-        // No job calls these.
+        // The provider calls none of these.
         public void EnumConnectionPoints(out global::System.Runtime.InteropServices.ComTypes.IEnumConnectionPoints ppEnum)
         {
             throw new global::System.NotImplementedException();
